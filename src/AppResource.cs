@@ -44,9 +44,7 @@ namespace Talvafen.Ticket
                         //  相对根地址
                         path.Append(CurrentAssemblyName + name);
                     }
-                    // Image.FromStream needs its stream open for the image's lifetime on GDI+, so
-                    // disposing it here can break later saves or redraws of some formats.
-                    using (Stream stream = CurrentAssembly.GetManifestResourceStream(path.ToString()))
+                    Stream stream = CurrentAssembly.GetManifestResourceStream(path.ToString());
                     {
                         // A missing picture is treated as an error, unlike GetObject, which
                         // returns null.
