@@ -45,13 +45,11 @@ namespace Talvafen.Ticket
                         path.Append(CurrentAssemblyName + name);
                     }
                     Stream stream = CurrentAssembly.GetManifestResourceStream(path.ToString());
-                    {
-                        // A missing picture is treated as an error, unlike GetObject, which
-                        // returns null.
-                        if (stream == null)
-                            throw new Exception("加载资源文件失败");
-                        imageResult = Image.FromStream(stream);
-                    }
+                    // A missing picture is treated as an error, unlike GetObject, which
+                    // returns null.
+                    if (stream == null)
+                        throw new Exception("加载资源文件失败");
+                    imageResult = Image.FromStream(stream);
                 }
             }
             catch (Exception ex)
